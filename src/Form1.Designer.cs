@@ -181,6 +181,7 @@ namespace AUTOCLUSTER
             this.pageSetupBtn.Size = new System.Drawing.Size(192, 126);
             this.pageSetupBtn.TabIndex = 13;
             this.pageSetupBtn.Text = "  PAGE SETUP";
+            this.pageSetupBtn.Click += new System.EventHandler(this.button4_Click);
             // 
             // printPreviewBtn
             // 
@@ -199,7 +200,7 @@ namespace AUTOCLUSTER
             this.printPreviewBtn.Size = new System.Drawing.Size(192, 126);
             this.printPreviewBtn.TabIndex = 12;
             this.printPreviewBtn.Text = "  PRINT PREVIEW";
-            this.printPreviewBtn.Click += new System.EventHandler(this.printPreviewBtn_Click_1);
+            this.printPreviewBtn.Click += new System.EventHandler(this.button3_Click);
             // 
             // pictureBox1
             // 

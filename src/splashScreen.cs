@@ -2,8 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.Metro.ColorTables;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.DotNetBar.SuperGrid;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -14,12 +14,12 @@ namespace AUTOCLUSTER
     class updaterClass
     {
 
-        static string versionURL = "https://raw.githubusercontent.com/weltavex/autocluster/master/README.md";
+        static string versionURL = Properties.Settings.Default.updateURL + "README.md";
         public static double myVersion = 2;
 
         public static void startUpdate()
         {
-            string rawURL = "https://raw.githubusercontent.com/weltavex/autocluster/master/";
+            string rawURL = Properties.Settings.Default.updateURL;
             string toDownload = "AUTOCLUSTER.exe";
             string fromServer = rawURL + toDownload;
 

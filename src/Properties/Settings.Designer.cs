@@ -12,5 +12,14 @@ namespace AUTOCLUSTER.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://raw.githubusercontent.com/weltavex/autocluster/master/")]
+        public string updateURL {
+            get {
+                return ((string)(this["updateURL"]));
+            }
+        }
     }
 }
