@@ -59,7 +59,8 @@ namespace AUTOCLUSTER
                 return;
             }
             // The report reads both bounds with double.Parse, so they are checked the same way.
-            if (!double.TryParse(lowerTxt.Text.Trim(), out lower) || !double.TryParse(upperTxt.Text.Trim(), out upper))
+            if (!double.TryParse(lowerTxt.Text.Trim(), out lower) || !double.TryParse(upperTxt.Text.Trim(), out upper)
+                || double.IsNaN(lower) || double.IsNaN(upper))
             {
                 MessageBox.Show("The lower and upper bounds must be numbers.", "Color Range");
                 return;
