@@ -48,10 +48,11 @@ namespace AUTOCLUSTER.Tests
                 new object[] { "T5", 40, "", "", "ABC7", Recent },
                 new object[] { "T6", 2, "", "", "ABC8", Old });
 
+            int blocks = Ui.Run(() => Ui.Get<int>(f, "countBreak")) + 3;
             Ui.Post(() => Ui.Call(f, "lOADAPMSONLYToolStripMenuItem_Click", null, EventArgs.Empty));
             Ui.PickFile(Ui.Get<OpenFileDialog>(f, "openF"), file);
             Sheet = Ui.Run(() => Ui.Get<ReoGridControl>(f, "reoGridView").CurrentWorksheet);
-            Ui.WaitFor(() => Ui.Get<int>(f, "countBreak") == 4 && !Ui.Get<Control>(f, "statusPanel").Visible);
+            Ui.WaitFor(() => Ui.Get<int>(f, "countBreak") == blocks && !Ui.Get<Control>(f, "statusPanel").Visible);
             Rows = Ui.Run(() => Enumerable.Range(0, Sheet.UsedRange.Rows)
                 .Select(r => string.Join("|", Enumerable.Range(0, 13).Select(c => Convert.ToString(Sheet[r, c])))).ToList());
         }
