@@ -59,15 +59,9 @@ namespace AUTOCLUSTER
                 return;
             }
             // The report reads both bounds with double.Parse, so they are checked the same way.
-            if (!double.TryParse(lowerTxt.Text.Trim(), out lower) || !double.TryParse(upperTxt.Text.Trim(), out upper)
-                || double.IsNaN(lower) || double.IsNaN(upper))
+            if (!double.TryParse(lowerTxt.Text.Trim(), out lower) || !double.TryParse(upperTxt.Text.Trim(), out upper))
             {
                 MessageBox.Show("The lower and upper bounds must be numbers.", "Color Range");
-                return;
-            }
-            if (lower > upper)
-            {
-                MessageBox.Show("The lower bound must not be greater than the upper bound.", "Color Range");
                 return;
             }
 

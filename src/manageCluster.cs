@@ -145,16 +145,7 @@ namespace AUTOCLUSTER
             sqliteClass.dbUpdateCluster(oldCode, newCode, clusterNameTxt.Text.Trim());
             if (newCode != oldCode)
             {
-                // The nodes and the linemen follow the cluster to its new code; the report heads
-                // each cluster with the lineman found under its code.
                 sqliteClass.dbUpdateAllNodeToNewCluster(oldCode, newCode);
-                foreach (linemanClass lm in sqliteClass.dbReadLineman())
-                {
-                    if (lm.cluster_code == oldCode)
-                    {
-                        sqliteClass.dbUpdateLineman(lm.lineman_id, lm.lineman_fullname, newCode, lm.lineman_code);
-                    }
-                }
             }
             populateClusters(newCode);
         }
@@ -164,16 +155,10 @@ namespace AUTOCLUSTER
             string code = selectedClusterCode();
             if (code != null)
             {
-                string msg = "Are you sure you want to Delete Cluster " + code + " and its " + nodeView.Items.Count + " node(s) ?";
+                string msg = "Are you sure you want to Delete Cluster " + code + " ?";
                 DialogResult result = MessageBox.Show(msg, "Confirm Delete !!", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
-                    // Its nodes go too: left behind, they would still take part in the prefix
-                    // matching of the report and come back with a new cluster of the same code.
-                    foreach (nodeClass ns in sqliteClass.dbReadNodeByCluster(code))
-                    {
-                        sqliteClass.dbDeleteNode(ns.node_id);
-                    }
                     sqliteClass.dbDeleteCluster(code);
                     clusterCodeTxt.Text = "";
                     clusterNameTxt.Text = "";

@@ -94,11 +94,18 @@ namespace AUTOCLUSTER.Tests
         public static Form OpenForm(string text)
         {
             Form found = null;
-            WaitFor(() => (found = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text.Contains(text))) != null);
+            WaitFor(() => (found = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Text + Message(f)).Contains(text))) != null);
             return found;
         }
 
-        /// <summary>Clicks a button of the open window whose title holds the text (MessageBox too).</summary>
+        /// <summary>The text of a MessageBox window (Mono draws it from this field).</summary>
+        public static string Message(Form form)
+        {
+            FieldInfo f = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f == null ? "" : (string)f.GetValue(form);
+        }
+
+        /// <summary>Clicks a button of the open window whose title or message holds the text.</summary>
         public static void Click(string windowText, string button)
         {
             Form form = OpenForm(windowText);
