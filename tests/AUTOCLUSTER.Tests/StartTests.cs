@@ -21,6 +21,9 @@ namespace AUTOCLUSTER.Tests
                 RedirectStandardError = true,
                 RedirectStandardOutput = true,
             };
+            // Started through a backslash path, Mono takes the wrong folder as the program's base;
+            // MONO_PATH lets it find the libraries beside the program.
+            si.EnvironmentVariables["MONO_PATH"] = Path.GetDirectoryName(exe);
             return Process.Start(si);
         }
 
