@@ -72,18 +72,6 @@ namespace AUTOCLUSTER
             Close();
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            // Mono leaves each closed message box owned by this window. When both are collected,
-            // the message box's finalizer lays this window out again with its fonts already freed,
-            // which ends the program. Letting the owned forms go on close avoids that.
-            foreach (Form owned in OwnedForms)
-            {
-                owned.Owner = null;
-            }
-            base.OnFormClosed(e);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

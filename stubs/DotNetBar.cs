@@ -22,6 +22,17 @@ namespace DevComponents.DotNetBar
     public class Office2007Form : Form
     {
         public bool EnableGlass { get; set; }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // Under Mono a closed message box stays owned by its window; when both are collected,
+            // its finalizer lays out the dead window with freed fonts and ends the program.
+            foreach (Form owned in OwnedForms)
+            {
+                owned.Owner = null;
+            }
+            base.OnFormClosed(e);
+        }
     }
 
     /// <summary>Holds the application-wide style; nothing is restyled by it here.</summary>

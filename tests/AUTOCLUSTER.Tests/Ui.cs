@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using AUTOCLUSTER;
@@ -23,7 +22,11 @@ namespace AUTOCLUSTER.Tests
     public static class Ui
     {
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "autocluster-tests-" + Guid.NewGuid().ToString("N"));
-        public static string UpdateReadme = "{\"version\": 1}";
+        /// <summary>The README.md that the update server gives out.</summary>
+        public static string UpdateReadme
+        {
+            set { File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(Folder, "www")).FullName, "README.md"), value); }
+        }
         private static Control marshal;
         private static Form1 form1;
 
@@ -37,21 +40,13 @@ namespace AUTOCLUSTER.Tests
                 if (marshal != null) return;
                 Directory.CreateDirectory(Folder);
                 Directory.SetCurrentDirectory(Folder);
-                // The update check reads README.md from this machine instead of the address it ships with.
-                HttpListener http = new HttpListener();
+                // The update check reads README.md from this machine, served by the update
+                // server's stand-in, which ends itself after ten minutes.
+                if (!File.Exists(Path.Combine(Folder, "www", "README.md"))) UpdateReadme = "{\"version\": 1}";
                 int port = new Random().Next(20000, 60000);
-                http.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                http.Start();
-                new Thread(() =>
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c = http.GetContext();
-                        byte[] body = Encoding.UTF8.GetBytes(UpdateReadme);
-                        c.Response.OutputStream.Write(body, 0, body.Length);
-                        c.Response.Close();
-                    }
-                }) { IsBackground = true }.Start();
+                Process.Start(new ProcessStartInfo("sh", "-c 'exec timeout 600 python3 -m http.server " + port
+                    + " --bind 127.0.0.1 --directory www >/dev/null 2>&1'") { UseShellExecute = false });
+                for (int i = 0; i < 100 && !Listening(port); i++) Thread.Sleep(100);
                 Settings["updateURL"] = "http://127.0.0.1:" + port + "/";
 
                 ManualResetEvent ready = new ManualResetEvent(false);
@@ -69,14 +64,27 @@ namespace AUTOCLUSTER.Tests
             Run(() => sqliteClass.dbConnect());
         }
 
+        private static bool Listening(int port)
+        {
+            try { new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); return true; }
+            catch (System.Net.Sockets.SocketException) { return false; }
+        }
+
         public static System.Configuration.ApplicationSettingsBase Settings
         {
             get { return (System.Configuration.ApplicationSettingsBase)typeof(Form1).Assembly.GetType("AUTOCLUSTER.Properties.Settings").GetProperty("Default").GetValue(null); }
         }
 
-        public static void Run(Action action) { Start(); marshal.Invoke(action); }
+        public static void Run(Action action) { Run<object>(() => { action(); return null; }); }
 
-        public static T Run<T>(Func<T> func) { Start(); return (T)marshal.Invoke(func); }
+        /// <summary>Runs on the UI thread; a call that does not return within a minute fails the test.</summary>
+        public static T Run<T>(Func<T> func)
+        {
+            Start();
+            IAsyncResult call = marshal.BeginInvoke(func);
+            Assert.True(call.AsyncWaitHandle.WaitOne(60000), "the UI thread did not answer");
+            return (T)marshal.EndInvoke(call);
+        }
 
         /// <summary>Starts an action that opens a modal dialog, without waiting for it.</summary>
         public static void Post(Action action) { Start(); marshal.BeginInvoke(action); }

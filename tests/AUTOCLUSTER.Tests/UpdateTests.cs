@@ -35,12 +35,14 @@ namespace AUTOCLUSTER.Tests
             File.Copy(program, updater);
             File.WriteAllText(program, "the old version");
 
-            StartTests.Start(dir, updater, "update");
+            // Held to the end: a collected Process closes the pipes the child writes to.
+            Process update = StartTests.Start(dir, updater, "update");
             // Its first act is a MessageBox naming the file it replaces.
-            Process.Start("xdotool", "search --sync --onlyvisible --name ^OK$ mousemove --window %1 5 5 click 1").WaitForExit();
+            Process.Start("timeout", "60 xdotool search --sync --onlyvisible --name ^OK$ mousemove --window %1 5 5 click 1").WaitForExit();
 
             Ui.WaitFor(() => !File.Exists(updater) && File.Exists(Path.Combine(dir, "config.db")));
             Assert.Equal(File.ReadAllBytes(StartTests.Exe), File.ReadAllBytes(program));
+            GC.KeepAlive(update);
         }
     }
 }
