@@ -155,7 +155,7 @@ namespace AUTOCLUSTER.Tests
             Assert.Equal("OLD", Ui.Run(() => Ui.Get<TextBox>(cp, "nameTxt").Text));
             Type(cp, "upperTxt", "90");
             Click(cp, "saveBtn");
-            Ui.WaitFor(() => Application.OpenForms.OfType<colorProgram>().Count() == 0);
+            Ui.WaitFor(() => !Application.OpenForms.OfType<colorProgram>().Any(f => f.Visible));
             Assert.Equal("90", Ui.Run(() => sqliteClass.dbReadColorRange()).Single().color_range_inputB);
 
             Select(mc, "colorRangeView", 0);

@@ -19,10 +19,18 @@ namespace AUTOCLUSTER.Tests
                 Ui.Post(() => Ui.Call(updater, "getNewVersion"));
                 Assert.DoesNotContain(Ui.Run(() => Application.OpenForms.Cast<Form>().Select(Ui.Message).ToList()), m => m != "");
             }
-            Ui.UpdateReadme = "{\"version\": 3}";
-            Ui.Post(() => Ui.Call(updater, "getNewVersion"));
-            Ui.Click("Version 3 is Available", "No");
-            Assert.False(File.Exists(Path.Combine(Ui.Folder, "AUTOCLUSTER-NEW.exe")));
+            try
+            {
+                Ui.UpdateReadme = "{\"version\": 3}";
+                Ui.Post(() => Ui.Call(updater, "getNewVersion"));
+                Ui.Click("Version 3 is Available", "No");
+                Assert.False(File.Exists(Path.Combine(Ui.Folder, "AUTOCLUSTER-NEW.exe")));
+            }
+            finally
+            {
+                // Form1's own check, when it is shown later, must find nothing newer.
+                Ui.UpdateReadme = "{\"version\": 1}";
+            }
         }
 
         [Fact]
