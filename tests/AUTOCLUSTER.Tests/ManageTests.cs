@@ -11,11 +11,7 @@ namespace AUTOCLUSTER.Tests
     {
         private static T Open<T>(string hubButton) where T : Form
         {
-            Ui.Run(() =>
-            {
-                foreach (string t in new[] { "CLUSTERS", "NODE_NAMES", "LINEMANS", "color_range" })
-                    new System.Data.SQLite.SQLiteCommand("delete from " + t, sqliteClass.cnn).ExecuteNonQuery();
-            });
+            Ui.Run(Ui.ClearSettings);
             manageSettings hub = Ui.Run(() => { manageSettings h = new manageSettings(); h.Show(); return h; });
             Ui.PostClick(hub, hubButton);
             return Dialog<T>();

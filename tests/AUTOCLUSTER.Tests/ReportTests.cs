@@ -26,8 +26,7 @@ namespace AUTOCLUSTER.Tests
             Form1 f = Ui.Form1;
             Ui.Run(() =>
             {
-                foreach (string t in new[] { "CLUSTERS", "NODE_NAMES", "LINEMANS", "color_range" })
-                    new System.Data.SQLite.SQLiteCommand("delete from " + t, sqliteClass.cnn).ExecuteNonQuery();
+                Ui.ClearSettings();
                 sqliteClass.dbAddCluster("NORTH", "North");
                 sqliteClass.dbAddCluster("SOUTH", "South");
                 sqliteClass.dbAddNode("NORTH", "ABC");

@@ -86,6 +86,13 @@ namespace AUTOCLUSTER.Tests
             return (T)marshal.EndInvoke(call);
         }
 
+        /// <summary>Empties the settings tables of config.db (call on the UI thread).</summary>
+        public static void ClearSettings()
+        {
+            foreach (string t in new[] { "CLUSTERS", "NODE_NAMES", "LINEMANS", "color_range" })
+                new System.Data.SQLite.SQLiteCommand("delete from " + t, sqliteClass.cnn).ExecuteNonQuery();
+        }
+
         /// <summary>Starts an action that opens a modal dialog, without waiting for it.</summary>
         public static void Post(Action action) { Start(); marshal.BeginInvoke(action); }
 
