@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -34,8 +35,8 @@ namespace AUTOCLUSTER
         private string billcareFname = "";
         private string lastval = "";
         CultureInfo ci = new CultureInfo("en-US");
-        private Queue<fillValuesClass> fillQueue = new Queue<fillValuesClass>();
-        private Queue<fillValuesClass> sortingQueue = new Queue<fillValuesClass>();
+        private ConcurrentQueue<fillValuesClass> fillQueue = new ConcurrentQueue<fillValuesClass>();
+        private ConcurrentQueue<fillValuesClass> sortingQueue = new ConcurrentQueue<fillValuesClass>();
         public static bool isProcess;
         public class subCharClass
         {
@@ -789,7 +790,7 @@ namespace AUTOCLUSTER
                     lastCc = ccs.Last();
                     foreach (var cc in ccs)
                     {
-                        selectedNodes = new DataTable();
+                        selectedNodes = selected.Clone();
 
                         List<nodeClass> nss = sqliteClass.dbReadNodeByCluster(cc.cluster_code);
                         foreach (var ns in nss)
@@ -861,9 +862,8 @@ namespace AUTOCLUSTER
         {
             while (true)
             {
-                if (fillQueue.Count > 0)
+                if (fillQueue.TryDequeue(out fillValuesClass fvc))
                 {
-                    fillValuesClass fvc = fillQueue.Dequeue();
                     displayValues(fvc.clusterCode, fvc.masterDt);
                 }
             }
@@ -872,9 +872,8 @@ namespace AUTOCLUSTER
         {
             while (true)
             {
-                if (sortingQueue.Count > 0)
+                if (sortingQueue.TryDequeue(out fillValuesClass fvc))
                 {
-                    fillValuesClass fvc = sortingQueue.Dequeue();
                     sortingValues(fvc.clusterCode, fvc.masterDt);
                 }
             }

@@ -12,7 +12,7 @@ using Xunit;
 namespace AUTOCLUSTER.Tests
 {
     /// <summary>
-    /// Settings for two clusters and an APMS workbook of tickets, loaded once through LOAD APMS ONLY.
+    /// Settings for three clusters and an APMS workbook of tickets, loaded once through LOAD APMS ONLY.
     /// </summary>
     public class ReportFixture
     {
@@ -29,12 +29,15 @@ namespace AUTOCLUSTER.Tests
                 Ui.ClearSettings();
                 sqliteClass.dbAddCluster("NORTH", "North");
                 sqliteClass.dbAddCluster("SOUTH", "South");
+                // A cluster with no nodes yet.
+                sqliteClass.dbAddCluster("EAST", "East");
                 sqliteClass.dbAddNode("NORTH", "ABC");
                 sqliteClass.dbAddNode("NORTH", "XY*");
                 sqliteClass.dbAddNode("SOUTH", "XY12");
                 sqliteClass.dbAddNode("SOUTH", "DEF");
                 sqliteClass.dbAddLineman("JUAN CRUZ", "NORTH", "L1");
                 sqliteClass.dbAddLineman("PEDRO REYES", "SOUTH", "L2");
+                sqliteClass.dbAddLineman("ANA SANTOS", "EAST", "L3");
                 sqliteClass.dbAddColorRange("OLD", "20", "100", "", Color.Red.ToArgb().ToString(), "True");
                 sqliteClass.dbAddColorRange("FRESH", "0", "9", "", Color.Blue.ToArgb().ToString(), "False");
             });
@@ -47,7 +50,7 @@ namespace AUTOCLUSTER.Tests
                 new object[] { "T5", 40, "", "", "ABC7", Recent },
                 new object[] { "T6", 2, "", "", "ABC8", Old });
 
-            int blocks = Ui.Run(() => Ui.Get<int>(f, "countBreak")) + 3;
+            int blocks = Ui.Run(() => Ui.Get<int>(f, "countBreak")) + 4;
             Ui.Post(() => Ui.Call(f, "lOADAPMSONLYToolStripMenuItem_Click", null, EventArgs.Empty));
             Ui.PickFile(Ui.Get<OpenFileDialog>(f, "openF"), file);
             Sheet = Ui.Run(() => Ui.Get<ReoGridControl>(f, "reoGridView").CurrentWorksheet);
@@ -100,7 +103,7 @@ namespace AUTOCLUSTER.Tests
         public void LoadApmsOnlyLaysOutOneBlockPerClusterThenNewInstalled()
         {
             string[] heads = report.Rows.Where(r => r.Contains("DATE:")).Select(r => r.Split('|')[3]).ToArray();
-            Assert.Equal(new[] { "JUAN CRUZ", "PEDRO REYES", "NEW INSTALLED" }, heads);
+            Assert.Equal(new[] { "JUAN CRUZ", "PEDRO REYES", "ANA SANTOS", "NEW INSTALLED" }, heads);
             string head = report.Rows.First(r => r.Contains("DATE:"));
             Assert.Equal("NGN", head.Split('|')[2]);
             Assert.Contains("DATE:   " + DateTime.Now.ToString("MMMM dd, yyyy", new CultureInfo("en-US")).ToUpper(), head);
