@@ -18,7 +18,7 @@ namespace AUTOCLUSTER
             // above 1.
             string[] arguments = Environment.GetCommandLineArgs();
 
-            if (arguments.Count() > 1 )
+            if (arguments.Count() > 1 && (arguments[1] == "update" || arguments[1] == "clear"))
             {
                 // In "update" mode this executable replaces AUTOCLUSTER.exe in its own folder with
                 // a copy of itself, starts that copy in "clear" mode, then ends.
@@ -28,11 +28,11 @@ namespace AUTOCLUSTER
                     {
                         MessageBox.Show("Update :"+Path.GetDirectoryName(Application.ExecutablePath)+"\\AUTOCLUSTER.exe");
                         Process[] procs = Process.GetProcessesByName("AUTOCLUSTER");
-                        if (procs.Count() > 0)
+                        foreach (Process proc in procs)
                         {
-                            // Waits for one running AUTOCLUSTER process to exit, so that the
+                            // Waits for each running AUTOCLUSTER process to exit, so that the
                             // target file is not locked when it is overwritten.
-                            procs[0].WaitForExit();
+                            proc.WaitForExit();
                         }
                         File.Copy(Application.ExecutablePath, Path.GetDirectoryName(Application.ExecutablePath) + "\\AUTOCLUSTER.exe" , true);
                         Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + "\\AUTOCLUSTER.exe", "clear");
@@ -40,9 +40,9 @@ namespace AUTOCLUSTER
                         // this executable.
                         Process.GetCurrentProcess().Kill();
                     }
-                    catch(Exception)
+                    catch(Exception ex)
                     {
-
+                        MessageBox.Show(ex.Message, "UPDATE FAILED", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else if(arguments[1] == "clear")
@@ -57,16 +57,15 @@ namespace AUTOCLUSTER
                             procs[0].WaitForExit();
                         }
                         File.Delete(Path.GetDirectoryName(Application.ExecutablePath) + "\\AUTOCLUSTER-NEW.exe");
-                        Application.EnableVisualStyles();
-                        Application.SetCompatibleTextRenderingDefault(false);
-                        // Any exception in either mode is swallowed, and the process then exits
-                        // without showing a window.
-                        Application.Run(new splashScreen());
                     }
                     catch(Exception)
                     {
-
+                        // An updater file that can't be deleted is left for the next update to
+                        // overwrite; the program starts all the same.
                     }
+                    Application.EnableVisualStyles();
+                    Application.SetCompatibleTextRenderingDefault(false);
+                    Application.Run(new splashScreen());
                 }
 
             }

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -25,9 +26,8 @@ namespace AUTOCLUSTER
 
             WebClient wC = new WebClient();
             Console.WriteLine("Downloading File \"{0}\" from \"{1}\" .......\n\n", toDownload, fromServer);
-            wC.DownloadFileAsync(new Uri(fromServer), Directory.GetCurrentDirectory() + "\\AUTOCLUSTER-NEW.exe");
-
             wC.DownloadFileCompleted += MyWebClient_DownloadFileCompleted;
+            wC.DownloadFileAsync(new Uri(fromServer), Directory.GetCurrentDirectory() + "\\AUTOCLUSTER-NEW.exe");
 
 
           
@@ -37,6 +37,7 @@ namespace AUTOCLUSTER
         {
             if (e.Error != null || e.Cancelled)
             {
+                MessageBox.Show("The update could not be downloaded. " + e.Error?.Message, "UPDATE FAILED", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             Process.Start(Directory.GetCurrentDirectory() + "\\AUTOCLUSTER-NEW.exe", "update");
@@ -111,8 +112,8 @@ namespace AUTOCLUSTER
             }
 
             
-            string versiondone = (jsonResult["version"]).ToString();
-            double doneVersion = Double.Parse(versiondone);
+            string versiondone = (string)jsonResult["version"];
+            double doneVersion = Double.Parse(versiondone, CultureInfo.InvariantCulture);
 
             if (myVersion< doneVersion)
             {
