@@ -452,7 +452,7 @@ namespace AUTOCLUSTER
 
                                 if (dr[11].ToString() == "")
                                 {
-                                    dr[8] = billcareSelected.Rows[i].ItemArray[9].ToString() + " - NO PAIR";
+                                    secCablePair = billcareSelected.Rows[i].ItemArray[9].ToString() + " - NO PAIR";
 
                                     dr[11] = billcareSelected.Rows[i].ItemArray[9].ToString();
                                 }
@@ -485,6 +485,11 @@ namespace AUTOCLUSTER
                             }
 
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Show(billcareFname + ".Fixed.xlsx is in use. Close it, then load the BillCare file again.", "BillCare File In Use", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
                     selected.Merge(billcareFINAL);
 
@@ -1158,6 +1163,8 @@ namespace AUTOCLUSTER
             }
             catch (Exception)
             {
+                xlBook.Close(false, Nothing, Nothing);
+                xlApp.Quit();
                 isUsed = true;
                 return "";
             }

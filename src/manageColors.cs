@@ -40,10 +40,13 @@ namespace AUTOCLUSTER
             foreach (colorRangeClass coloranges in sqliteClass.dbReadColorRange())
             {
                 Bitmap bmp = new Bitmap(40, 40);
-                Graphics grp = Graphics.FromImage(bmp);
                 // FromArgb(int) takes the alpha from the top byte. For example, 0xFFFF0000 paints
                 // opaque red, but a stored value with a zero top byte paints a transparent swatch.
-                grp.FillRectangle(new SolidBrush(Color.FromArgb(coloranges.color_range_color)), 0, 0, 40, 40);
+                using (Graphics grp = Graphics.FromImage(bmp))
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(coloranges.color_range_color)))
+                {
+                    grp.FillRectangle(brush, 0, 0, 40, 40);
+                }
 
                 imageList1.Images.Add(bmp);
 

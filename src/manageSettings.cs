@@ -24,18 +24,21 @@ namespace AUTOCLUSTER
             // so each screen reloads its data.
             manageLinemans mn = new manageLinemans();
             mn.ShowDialog();
+            mn.Dispose();
         }
 
         private void manageClusterBtn_Click(object sender, EventArgs e)
         {
             manageCluster mc = new manageCluster();
             mc.ShowDialog();
+            mc.Dispose();
         }
 
         private void manageColorBtn_Click(object sender, EventArgs e)
         {
             manageColors mc = new manageColors();
             mc.ShowDialog();
+            mc.Dispose();
         }
 
         protected override void Dispose(bool disposing)
